@@ -10,6 +10,7 @@ public class HUD : MonoBehaviour
     public Material Mat;
     public bool IsBack;
     public bool IsReset;
+    private Timer t;
 
     // Use this for initialization
     void Start()
@@ -51,7 +52,7 @@ public class HUD : MonoBehaviour
             LMGameSocial.GetInstance().UnlockPowerAchievement();
             timeScaletoSet = 0.3f;
             setTimeScale = true;
-            Timer t = new Timer(TimePowerUptimerCallback, null, 10000, 0);
+            t = new Timer(TimePowerUptimerCallback, null, 10000, 0);
             ball.GetComponent<LineRenderer>().SetColors(Color.yellow, Color.yellow);
 
             SaveFile.GetInstance().SaveObj.PowerUpSlowMotion--;
@@ -68,7 +69,7 @@ public class HUD : MonoBehaviour
             LMGameSocial.GetInstance().UnlockPowerAchievement();
             timeScaletoSet = 0;
             setTimeScale = true;
-            Timer t = new Timer(TimePowerUptimerCallback, null, 5000, 0);
+            t = new Timer(TimePowerUptimerCallback, null, 5000, 0);
             ball.GetComponent<LineRenderer>().SetColors(Color.cyan, Color.cyan);
 
             SaveFile.GetInstance().SaveObj.PowerUpFreeze--;

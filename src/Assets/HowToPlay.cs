@@ -12,6 +12,7 @@ public class HowToPlay : MonoBehaviour
     public Sprite PrevPage0;
 
     private int index;
+    private Timer t;
     private bool ToUpdate, resetArrows;
 
     // Use this for initialization
@@ -61,7 +62,7 @@ public class HowToPlay : MonoBehaviour
     {
         GameObject.Find("Right").GetComponent<Image>().sprite = NextPage;
 
-        Timer t = new Timer(timerCallback, null, 250, 0);
+        t = new Timer(timerCallback, null, 250, 0);
         if (index < 9)
         {
             index++;
@@ -74,7 +75,7 @@ public class HowToPlay : MonoBehaviour
     {
         GameObject.Find("Left").GetComponent<Image>().sprite = PrevPage;
 
-        Timer t = new Timer(timerCallback, null, 250, 0);
+        t = new Timer(timerCallback, null, 250, 0);
         if (index > 0)
         {
             index--;

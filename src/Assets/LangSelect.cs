@@ -19,6 +19,7 @@ public class LangSelect : MonoBehaviour
 
     private List<Sprite> langs;
     private int index;
+    private Timer t;
     private bool resetArrows;
 
     // Use this for initialization
@@ -82,7 +83,7 @@ public class LangSelect : MonoBehaviour
     {
         GameObject.Find("Right").GetComponent<Image>().sprite = NextPage;
 
-        Timer t = new Timer(timerCallback, null, 250, 0);
+        t = new Timer(timerCallback, null, 250, 0);
         if (index < langs.Count - 1)
         {
             index++;
@@ -99,7 +100,7 @@ public class LangSelect : MonoBehaviour
     {
         GameObject.Find("Left").GetComponent<Image>().sprite = PrevPage;
 
-        Timer t = new Timer(timerCallback, null, 250, 0);
+        t = new Timer(timerCallback, null, 250, 0);
         if (index > 0)
         {
             index--;

@@ -4,12 +4,13 @@ using System.Threading;
 public class Priterex : MonoBehaviour
 {
     private bool timeup;
+    private Timer t;
     // Use this for initialization
     void Start()
     {
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
         timeup = false;
-        Timer t = new Timer(timerCallback, null, 2000, 0);
+        t = new Timer(timerCallback, null, 2000, 0);
     }
     
     // Update is called once per frame

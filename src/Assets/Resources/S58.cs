@@ -1,8 +1,6 @@
 using System;
-using P31RestKit;
 using UnityEngine;
 using UnityEngine.UI;
-using Random = UnityEngine.Random;
 
 public class S58 : PlayScene
 {

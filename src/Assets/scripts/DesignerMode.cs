@@ -309,7 +309,7 @@ public class DesignerMode: PlayScene {
 	/// start timer to track time spent
 	/// </summary>
 	protected override void Ready() {
-		Timer t = new Timer( new TimerCallback( timerCallback ),null,1000,0 );
+		timer = new Timer( new TimerCallback( timerCallback ),null,1000,0 );
 	}
 	/// <summary>
 	/// Run this instance and set up scene

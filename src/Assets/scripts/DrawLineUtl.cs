@@ -4,11 +4,31 @@ using System.Collections.Generic;
 
 public class DrawLineUtl
 {
+    private Material m_Mat;
+    private PhysicsMaterial2D m_physMat;
+
     public DrawLineUtl()
     {
     }
 
-    public DrawLineBase drawlineDirect(float startx, float starty, float endx, float endy, Material mat, PhysicsMaterial2D physMat, bool isBreakable, int health = 4)
+    // the scene's materials, for the short forms
+    public DrawLineUtl(Material mat, PhysicsMaterial2D physMat)
+    {
+        m_Mat = mat;
+        m_physMat = physMat;
+    }
+
+    public DrawLineBase drawlineDirect(float startx, float starty, float endx, float endy)
+    {
+        return drawlineDirect(startx, starty, endx, endy, m_Mat, m_physMat, false, 4);
+    }
+
+    public GameObject DrawCircle(float posx, float posy)
+    {
+        return DrawCircle(posx, posy, 0.01f, 0.5f, m_Mat);
+    }
+
+    public DrawLineBase drawlineDirect(float startx, float starty, float endx, float endy, Material mat, PhysicsMaterial2D physMat, bool isBreakable = false, int health = 4)
     {
         // convert the screen coordinates to position in the world
         Vector3 start = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width * startx, Screen.height * starty, 0));

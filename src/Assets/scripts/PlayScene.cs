@@ -42,6 +42,8 @@ public abstract class PlayScene: SceneIF{
 	protected int lineHealth = 4;
 	
 	protected GameObject ball;
+	protected float csx = 1f, csy = 1f;
+	protected System.Threading.Timer timer;
 	
 	
 	
@@ -323,7 +325,7 @@ public abstract class PlayScene: SceneIF{
 			GameObject.Destroy(GO[i]);
 		}
 		ps.Play();
-		System.Threading.Timer timer = new System.Threading.Timer(HitEffecttimerCallback, null, 2000, 0);
+		timer = new System.Threading.Timer(HitEffecttimerCallback, null, 2000, 0);
 	}
 	
 	private void StartBombHitAnim()
@@ -336,7 +338,7 @@ public abstract class PlayScene: SceneIF{
 			GameObject.Destroy(ball);
 		}
 		ps.Play();
-		System.Threading.Timer timer = new System.Threading.Timer(HitEffecttimerCallback, null, 2000, 0);
+		timer = new System.Threading.Timer(HitEffecttimerCallback, null, 2000, 0);
 	}
 	
 	public override void SceneHandler()
@@ -415,7 +417,7 @@ public abstract class PlayScene: SceneIF{
 	{
 		DrawLines(lines);
 		Time.timeScale = 0;
-		System.Threading.Timer timer = new System.Threading.Timer(timerCallback, null, 1000, 0);
+		timer = new System.Threading.Timer(timerCallback, null, 1000, 0);
 	}//Ready
 	
 	protected void timerCallback(object state)

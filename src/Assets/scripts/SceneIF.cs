@@ -15,7 +15,7 @@ public abstract class SceneIF
 
   public SceneIF(Material p_Mat, PhysicsMaterial2D p_physMat, SceneChangeCallback p_SceneChange)
     {
-        du = new DrawLineUtl();
+        du = new DrawLineUtl(p_Mat, p_physMat);
         lines = new List<DrawLineBase>();
         SceneItems = new List<Items>();
         Mat = p_Mat;

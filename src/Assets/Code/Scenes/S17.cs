@@ -1,5 +1,4 @@
 using UnityEngine;
-using SceneIF;
 
 
 public class S17 : PlayScene {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using SceneIF;
 
 
 public class S23 : PlayScene {

@@ -1,0 +1,8 @@
+public enum LevelScore
+{
+    locked = 0,
+    none,
+    One,
+    Two,
+    Three
+};
