@@ -161,8 +161,12 @@ namespace UnityEngine
 
         private static void DestroyNow(Object obj)
         {
+            if (obj.destroyed)
+            {
+                return;
+            }
             GameObject go = obj as GameObject;
-            if (go == null)
+            if (ReferenceEquals(go, null))
             {
                 Component c = (Component)obj;
                 c.destroyed = true;
