@@ -34,9 +34,8 @@ public class Host
     public void Frame()
     {
         Stopwatch sw = Stopwatch.StartNew();
-        string scene = Engine.SceneName;
         Engine.RunFrame();
-        if (Engine.SceneName != scene)
+        if (Engine.SceneLoaded)
         {
             Frame();
         }
@@ -116,7 +115,7 @@ public class Host
         }
         catch (Exception e)
         {
-            return "error: " + e.Message;
+            return "error: " + (e.InnerException ?? e).Message;
         }
     }
 

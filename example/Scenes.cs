@@ -8,6 +8,7 @@ using UnityEngine.UI;
 public static class Scenes
 {
     public const string First = "Priterex";
+    private const int ChallengeSlots = 20;
 
     private static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>
     {
@@ -18,6 +19,8 @@ public static class Scenes
         { "LevelSelect", BuildLevelSelect },
         { "S1", BuildLevel },
         { "Editor", BuildEditor },
+        { "ChallengeSelect", BuildChallengeSelect },
+        { "Store", () => Script<Store>("Store") },
         { "HowToPlay", BuildHowToPlay },
         { "Competition", BuildCompetition },
     };
@@ -148,7 +151,17 @@ public static class Scenes
     private static void BuildEditor()
     {
         Runner();
+        Script<EditorMenu>("EditorMenu");
         Particles();
+    }
+
+    private static void BuildChallengeSelect()
+    {
+        Script<ChallengeSelect>("ChallengeSelect");
+        for (int i = 1; i <= ChallengeSlots; i++)
+        {
+            Label(i.ToString(), i.ToString()).gameObject.AddComponent<LoadChallengeLevel>();
+        }
     }
 
     private static void BuildHowToPlay()

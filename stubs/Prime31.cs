@@ -47,6 +47,7 @@ namespace Prime31
         // a test's own call: the product is owned, or will be sold
         public static void SetOwned(string sku) { owned.Add(sku); }
         public static void SetPurchasable(string sku) { purchasable.Add(sku); }
+        public static void Reset() { owned.Clear(); purchasable.Clear(); }
 
         public static void init(string publicKey)
         {

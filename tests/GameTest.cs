@@ -1,4 +1,5 @@
 using System.IO;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -8,6 +9,12 @@ using Xunit;
 public abstract class GameTest
 {
     private static readonly string DataPath = Path.Combine(Path.GetTempPath(), "LineManiaTests");
+
+    // the game's timers fire on the thread pool, while a test holds one of its threads
+    static GameTest()
+    {
+        ThreadPool.SetMinThreads(8, 8);
+    }
 
     protected GameTest()
     {

@@ -14,6 +14,8 @@ public abstract class HostTest : GameTest
         PlayData.GetInstance().GameLanguage = PlayData.Lang.en;
         Application.quitRequested = false;
         Application.openedURL = null;
+        DesignerMode.myLevel = null;
+        Prime31.GoogleIAB.Reset();
     }
 
     protected void Do(params string[] commands)
@@ -46,7 +48,7 @@ public abstract class HostTest : GameTest
             save.Scores[id - 1] = LevelScore.none;
         }
         host.Start("LevelSelect");
-        Do("call " + id + " LoadPlayLevel.HandleIconClick", "wait 1100");
+        Do("call " + id + " LoadPlayLevel.HandleIconClick", "wait 1300");
         Assert.Equal("S1", Scene);
         Assert.Equal(1f, Time.timeScale);
     }

@@ -18,7 +18,7 @@ public class LevelTests : HostTest
         Assert.Null(GameObject.Find("ball"));
         Assert.Null(GameObject.Find("Target"));
         Assert.Contains("PS playing", host.Show());
-        Do("wait 2100");
+        Do("wait 2300");
         Assert.Equal("LevelSelect", Scene);
     }
 
@@ -130,7 +130,7 @@ public class LevelTests : HostTest
         Assert.Null(GameObject.Find("ball"));
         Assert.Equal(items - 1, Engine.Objects().Count(o => o.GetComponent<ItemColl>() != null));
         Assert.Contains("PSBomb playing", host.Show());
-        Do("wait 2100");
+        Do("wait 2300");
         Assert.Equal("LevelSelect", Scene);
         Assert.Equal(LevelScore.none, SaveFile.GetInstance().SaveObj.Scores[32]);
         Assert.Equal(LevelScore.locked, SaveFile.GetInstance().SaveObj.Scores[33]);

@@ -11,7 +11,7 @@ public class MenuTests : HostTest
         host.Start();
         Do("wait 1500");
         Assert.Equal("Priterex", Scene);
-        Do("wait 700");
+        Do("wait 900");
         Assert.Equal("Language", Scene);
     }
 

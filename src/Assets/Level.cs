@@ -33,5 +33,6 @@ public class Level
     {
         DrawItemsList = new List<DrawItem>();
         Score = LevelScore.locked;
+        LineHealth = 4;
     }
 }

@@ -22,6 +22,11 @@ public class LevelRunner : MonoBehaviour
         scene.SceneHandler();
     }
 
+    public DesignerMode GetDesigner()
+    {
+        return scene as DesignerMode;
+    }
+
     private void RunScene()
     {
         if (Application.loadedLevelName == "Editor")

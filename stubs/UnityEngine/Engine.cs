@@ -18,7 +18,8 @@ namespace UnityEngine
         // builds the named scene's objects; set by the host
         public static Action<string> SceneBuilder;
         public static string SceneName { get; private set; }
-        public static int FrameCount { get; private set; }
+        // whether the last frame ended with a scene load
+        public static bool SceneLoaded { get; private set; }
 
         internal static void Register(GameObject go)
         {
@@ -60,6 +61,7 @@ namespace UnityEngine
         // one frame of the game
         public static void RunFrame()
         {
+            SceneLoaded = false;
             List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
             foreach (GameObject go in Objects())
             {
@@ -105,7 +107,6 @@ namespace UnityEngine
                 }
             }
             EndFrame();
-            FrameCount++;
         }
 
         private static bool Step(Coroutine co)
@@ -152,6 +153,7 @@ namespace UnityEngine
                 }
                 coroutines.RemoveAll(co => co.owner.destroyed);
                 SceneName = scene;
+                SceneLoaded = true;
                 if (SceneBuilder != null)
                 {
                     SceneBuilder(scene);

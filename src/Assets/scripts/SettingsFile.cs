@@ -8,6 +8,7 @@ using UnityEngine;
 public class SettingsFile
 {
     public const string KEY_INFLines = "InfLines";
+    public const string KEY_DesignPro = "DesignPro";
 
     private static SettingsFile m_instance;
 
@@ -32,6 +33,7 @@ public class SettingsFile
     {
         values = new Dictionary<string, string>();
         values[KEY_INFLines] = false.ToString();
+        values[KEY_DesignPro] = false.ToString();
         if (File.Exists(fileName))
         {
             foreach (string line in File.ReadAllLines(fileName))
@@ -52,6 +54,12 @@ public class SettingsFile
     public T GetValue<T>(string key)
     {
         return (T)Convert.ChangeType(values[key], typeof(T), CultureInfo.InvariantCulture);
+    }
+
+    public void SetValue<T>(string key, T value)
+    {
+        values[key] = Convert.ToString(value, CultureInfo.InvariantCulture);
+        SaveGameFile();
     }
 
     private void SaveGameFile()
