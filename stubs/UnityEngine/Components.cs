@@ -91,19 +91,9 @@ namespace UnityEngine
             Array.Resize(ref positions, count);
         }
 
-        public int positionCount
-        {
-            get { return positions.Length; }
-        }
-
         public void SetPosition(int index, Vector3 position)
         {
             positions[index] = position;
-        }
-
-        public Vector3 GetPosition(int index)
-        {
-            return positions[index];
         }
 
         internal override Component Copy()
