@@ -59,11 +59,7 @@ public class DesignerTests : HostTest
         Assert.Equal(3, saved.LineHealth);
         Assert.Equal(Designed(), saved.DrawItemsList.Select(d => d.type).ToArray());
 
-        Do("call EditorMenu EditorMenu.HandleBackClick");
-        Assert.Equal("PlayMenu", Scene);
-        host.Start("Editor");
-        Do("key escape");
-        Assert.Equal("PlayMenu", Scene);
+        BackAndEscapeLoad("call EditorMenu EditorMenu.HandleBackClick", "PlayMenu");
     }
 
     [Fact]
@@ -96,10 +92,6 @@ public class DesignerTests : HostTest
         Assert.Equal("ChallengeSelect", Scene);
         Assert.Equal(LevelScore.Two, LevelFile.ReadLevelFile(DataFile("1.lvl")).Score);
 
-        Do("call ChallengeSelect ChallengeSelect.Back");
-        Assert.Equal("PlayMenu", Scene);
-        host.Start("ChallengeSelect");
-        Do("key escape");
-        Assert.Equal("PlayMenu", Scene);
+        BackAndEscapeLoad("call ChallengeSelect ChallengeSelect.Back", "PlayMenu");
     }
 }

@@ -53,6 +53,17 @@ public abstract class HostTest : GameTest
         Assert.Equal(1f, Time.timeScale);
     }
 
+    // the screen's back button, then Escape, each lead to the given scene
+    protected void BackAndEscapeLoad(string back, string scene)
+    {
+        string screen = Scene;
+        Do(back);
+        Assert.Equal(scene, Scene);
+        host.Start(screen);
+        Do("key escape");
+        Assert.Equal(scene, Scene);
+    }
+
     protected static string TextOf(string name)
     {
         return GameObject.Find(name).GetComponent<Text>().text;

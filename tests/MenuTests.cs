@@ -139,10 +139,6 @@ public class MenuTests : HostTest
         Do("call Competition Competition.onAchievementsClick");
         Assert.Equal("Achievements", SpriteOf("Achievements"));
         Assert.Equal("Leaderboard0", SpriteOf("Leaderboard"));
-        Do("call Competition Competition.Back");
-        Assert.Equal("MainMenu", Scene);
-        host.Start("Competition");
-        Do("key escape");
-        Assert.Equal("MainMenu", Scene);
+        BackAndEscapeLoad("call Competition Competition.Back", "MainMenu");
     }
 }

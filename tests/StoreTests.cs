@@ -19,11 +19,7 @@ public class StoreTests : HostTest
         Assert.False(SettingsFile.GetInstance().GetValue<bool>(SettingsFile.KEY_INFLines));
         Assert.False(SettingsFile.GetInstance().GetValue<bool>(SettingsFile.KEY_DesignPro));
 
-        Do("call Store Store.Back");
-        Assert.Equal("MainMenu", Scene);
-        host.Start("Store");
-        Do("key escape");
-        Assert.Equal("MainMenu", Scene);
+        BackAndEscapeLoad("call Store Store.Back", "MainMenu");
     }
 
     [Fact]

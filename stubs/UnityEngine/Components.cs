@@ -132,13 +132,12 @@ namespace UnityEngine
     {
         public bool isTrigger;
         public PhysicsMaterial2D sharedMaterial;
-        public Vector2 offset;
 
         public abstract bool OverlapPoint(Vector2 point);
 
         protected Vector2 Center
         {
-            get { return (Vector2)transform.position + new Vector2(offset.x * transform.localScale.x, offset.y * transform.localScale.y); }
+            get { return transform.position; }
         }
     }
 
