@@ -108,6 +108,7 @@ public static class Scenes
         Label("BonusText", "Daily bonus: 25 lines a day", Box("DailyBonusMsgBox", canvas).transform);
         Script<DailyBonus>("DailyBonus");
         Script<DailyMsg>("DailyMsg").MsgText = Label("MsgText", "", Box("DailyMsg", canvas).transform);
+        Script<webclient>("webclient");
     }
 
     private static void BuildPlayMenu()

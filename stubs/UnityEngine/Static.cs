@@ -3,7 +3,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net.Http;
 using System.Text.Json;
+using System.Threading.Tasks;
 
 namespace UnityEngine
 {
@@ -160,26 +162,46 @@ namespace UnityEngine
         }
     }
 
-    // no server is reached: every request fails
+    // a real HTTP GET; HttpClient takes a proxy from the http_proxy environment variable
     public class WWW
     {
+        private volatile bool done;
+
         public WWW(string url)
         {
             this.url = url;
-            error = "Cannot reach " + url;
+            text = "";
+            _ = Fetch();
         }
 
         public string url { get; private set; }
         public string error { get; private set; }
-
-        public string text
-        {
-            get { return ""; }
-        }
+        public string text { get; private set; }
 
         public bool isDone
         {
-            get { return true; }
+            get { return done; }
+        }
+
+        private async Task Fetch()
+        {
+            try
+            {
+                using (HttpClient client = new HttpClient())
+                using (HttpResponseMessage response = await client.GetAsync(url))
+                {
+                    text = await response.Content.ReadAsStringAsync();
+                    if (!response.IsSuccessStatusCode)
+                    {
+                        error = (int)response.StatusCode + " " + response.ReasonPhrase;
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                error = e.Message;
+            }
+            done = true;
         }
     }
 
