@@ -67,8 +67,8 @@ public class GameServer : IDisposable
         {
             StreamReader reader = new StreamReader(stream, Encoding.ASCII);
             string[] request = (reader.ReadLine() ?? "").Split(' ');
-            string line;
-            while (!string.IsNullOrEmpty(line = reader.ReadLine()))
+            // the headers are not read
+            while (!string.IsNullOrEmpty(reader.ReadLine()))
             {
             }
             string body = request.Length == 3 && request[0] == "GET" ? Page(new Uri(new Uri("http://services.example"), request[1])) : null;
