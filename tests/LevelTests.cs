@@ -159,6 +159,20 @@ public class LevelTests : HostTest
     }
 
     [Fact]
+    public void FreezeEndsAfterFiveSecondsAndTheBallTurnsWhite()
+    {
+        FirstStart();
+        PlayLevel(1);
+        LineRenderer ball = GameObject.Find("ball").GetComponent<LineRenderer>();
+        Do("call Camera HUD.HandleFreezeClick", "frames 1");
+        Assert.Equal(0f, Time.timeScale);
+        Assert.Equal(Color.cyan, ball.startColor);
+        Do("wait 5200");
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal(Color.white, ball.startColor);
+    }
+
+    [Fact]
     public void NumbersAndTargetsAreDrawnAsSegments()
     {
         host.Start("PlayMenu");

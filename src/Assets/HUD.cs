@@ -28,6 +28,11 @@ public class HUD : MonoBehaviour
         {
             setTimeScale = false;
             Time.timeScale = timeScaletoSet;
+            GameObject ball = GameObject.Find("ball");
+            if (ball != null && timeScaletoSet == 1)
+            {
+                ball.GetComponent<LineRenderer>().SetColors(Color.white, Color.white);
+            }
         }
     }
 
@@ -94,12 +99,7 @@ public class HUD : MonoBehaviour
 
     private void TimePowerUptimerCallback(System.Object state)
     {
-        setTimeScale = true;
         timeScaletoSet = 1;
-        GameObject ball = GameObject.Find("ball");
-        if (ball != null)
-        {
-            ball.GetComponent<LineRenderer>().SetColors(Color.white, Color.white);
-        }
+        setTimeScale = true;
     }
 }

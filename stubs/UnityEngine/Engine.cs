@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Threading;
 
 namespace UnityEngine
 {
@@ -14,6 +15,8 @@ namespace UnityEngine
         private static readonly List<Object> toDestroy = new List<Object>();
         private static readonly List<Coroutine> coroutines = new List<Coroutine>();
         private static string pendingScene;
+        // the thread that runs the frames
+        private static Thread mainThread;
 
         // builds the named scene's objects; set by the host
         public static Action<string> SceneBuilder;
@@ -61,6 +64,7 @@ namespace UnityEngine
         // one frame of the game
         public static void RunFrame()
         {
+            mainThread = Thread.CurrentThread;
             SceneLoaded = false;
             List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
             foreach (GameObject go in Objects())
@@ -107,6 +111,11 @@ namespace UnityEngine
                 }
             }
             EndFrame();
+        }
+
+        internal static bool OnMainThread()
+        {
+            return mainThread == null || mainThread == Thread.CurrentThread;
         }
 
         private static bool Step(Coroutine co)
