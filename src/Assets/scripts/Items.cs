@@ -18,7 +18,7 @@ public abstract class Items
         pos.z = 0;
         obj.transform.position = pos;
 
-        Draw(DrawDesc, mat, Extra);
+        Draw(dd, mat, Extra);
 
         obj.AddComponent<BoxCollider2D>();
         obj.GetComponent<BoxCollider2D>().isTrigger = true;
