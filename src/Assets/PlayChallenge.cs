@@ -74,7 +74,7 @@ public class PlayChallenge : PlayScene
         Init();
 
         lineHealth = myLevel.LineHealth;
-        // perimeter walls are drawn outside normal level shorder
+        // perimeter walls are drawn outside normal level order
         // bottom wall is for line deletion
         lines.Add (du.drawlineDirect (0, 0.9f, 1, 0.9f, Mat, physMat, false, 4));
 

@@ -30,11 +30,11 @@ public class DailyBonus : MonoBehaviour
         WWW www = new WWW(url);
         yield return www;
 
-        PorcessDate(www.text);
+        ProcessDate(www.text);
 
     }
 
-    private void PorcessDate(string date)
+    private void ProcessDate(string date)
     {
 
         string[] datetime = date.Split(new string[]{"\n"}, System.StringSplitOptions.RemoveEmptyEntries);

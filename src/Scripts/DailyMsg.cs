@@ -34,12 +34,12 @@ public class DailyMsg : MonoBehaviour
 		if (!string.IsNullOrEmpty (www.error)) {
 			syraniaLib.SDebug.GetInstance ().Write (www.error);
 		} else {
-			PorcessMsg (www.text);
+			ProcessMsg (www.text);
 		}
 		
 	}
 	
-	private void PorcessMsg (string msg)
+	private void ProcessMsg (string msg)
 	{
 
 		if (msg != "!@#") {

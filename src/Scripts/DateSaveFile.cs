@@ -48,7 +48,7 @@ public class DateSaveFile
     public void CheckGameFile()
     {
 
-        if (IsFileExits())
+        if (IsFileExists())
         {
             SaveObj = ReadObj();
         }
@@ -102,7 +102,7 @@ public class DateSaveFile
         return obj;
     }
 
-    private bool IsFileExits()
+    private bool IsFileExists()
     {
         return File.Exists(fileName);
     }

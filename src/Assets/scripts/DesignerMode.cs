@@ -94,7 +94,7 @@ public class DesignerMode: PlayScene {
 							DrawLines( targetLines );
 							DrawItem oldItem = SelectedObject.GetComponent<EditorExtras>().DI;
 							UnityEngine.Object.Destroy( SelectedObject );
-							GTarget = BuildGrouppedTraget( targetLines,drawDescr );
+							GTarget = BuildGroupedTarget( targetLines,drawDescr );
 							SelectedObject = GTarget;
 							SelectedObject.AddComponent<EditorExtras>();
 							SelectedObject.GetComponent<EditorExtras>().DI = oldItem;
@@ -416,7 +416,7 @@ public class DesignerMode: PlayScene {
 			case DrawObjects.Target:
 				dd.hl = 0.04f;
 				l = DrawTarget( dd );
-				GTarget = BuildGrouppedTraget( l,dd );
+				GTarget = BuildGroupedTarget( l,dd );
 				GTarget.AddComponent<EditorExtras>();
 				GTarget.GetComponent<EditorExtras>().DI = di;
 				targetDescr = dd;
@@ -425,7 +425,7 @@ public class DesignerMode: PlayScene {
 			case DrawObjects.SmallTarget:
 				dd.hl = 0.02f;
 				l = DrawTarget( dd );
-				GTarget = BuildGrouppedTraget( l,dd );
+				GTarget = BuildGroupedTarget( l,dd );
 				GTarget.AddComponent<EditorExtras>();
 				GTarget.GetComponent<EditorExtras>().DI = di;
 				targetDescr = dd;
@@ -501,7 +501,7 @@ public class DesignerMode: PlayScene {
 				case DrawObjects.Target:
 				case DrawObjects.SmallTarget:
 					List<DrawLineBase> l = DrawTarget( di.dd );
-					GTarget = BuildGrouppedTraget( l,di.dd );
+					GTarget = BuildGroupedTarget( l,di.dd );
 					GTarget.AddComponent<EditorExtras>();
 					GTarget.GetComponent<EditorExtras>().DI = di;
 					targetDescr = di.dd;
@@ -577,7 +577,7 @@ public class DesignerMode: PlayScene {
 	/// </summary>
 	/// <param name="targetLines">Target lines.</param>
 	/// <param name="dd">Dd.</param>
-	private GameObject BuildGrouppedTraget( List<DrawLineBase> targetLines,DrawDescr dd ) {
+	private GameObject BuildGroupedTarget( List<DrawLineBase> targetLines,DrawDescr dd ) {
 		GameObject go = new GameObject( "GTarget" );
 		go.transform.position = Camera.main.ScreenToWorldPoint( new Vector3( dd.centx * UnityEngine.Screen.width,dd.centy * UnityEngine.Screen.height ) );
 		foreach( DrawLineDir ldr in targetLines ) {

@@ -29,7 +29,7 @@ public class SaveFile
 	
 	public void CheckGameFile(int ScenesCount)//Creates the file
 	{
-		if  (IsFileExits())
+		if  (IsFileExists())
 		{
 			SaveObj = ReadObj();
 			if (SaveObj.Scores.Count < ScenesCount)
@@ -100,7 +100,7 @@ public class SaveFile
 		return data;
 	}
 	
-	private bool IsFileExits()
+	private bool IsFileExists()
 	{
 		return File.Exists(fileName);
 	}
