@@ -36,7 +36,7 @@ public class MainMenu : MonoBehaviour
     {
         Audio.GetInstance().PlaySFX(Audio.SFX.Button);
         ZeroButtons();
-        GameObject.Find("Play").GetComponent<Image>().sprite = (Sprite)Resources.Load<Sprite>("play");
+        GameObject.Find("Play").GetComponent<Image>().sprite = Resources.Load<Sprite>("play");
         Application.LoadLevel("PlayMenu");
     }
 
@@ -44,7 +44,7 @@ public class MainMenu : MonoBehaviour
     {
         Audio.GetInstance().PlaySFX(Audio.SFX.Button);
         ZeroButtons();
-        GameObject.Find("Store").GetComponent<Image>().sprite = (Sprite)Resources.Load<Sprite>("store");
+        GameObject.Find("Store").GetComponent<Image>().sprite = Resources.Load<Sprite>("store");
         Application.LoadLevel("Store");
     }
 
@@ -52,7 +52,7 @@ public class MainMenu : MonoBehaviour
     {
         Audio.GetInstance().PlaySFX(Audio.SFX.Button);
         ZeroButtons();
-        GameObject.Find("Comp").GetComponent<Image>().sprite = (Sprite)Resources.Load<Sprite>("competition");
+        GameObject.Find("Comp").GetComponent<Image>().sprite = Resources.Load<Sprite>("competition");
         Application.LoadLevel("Competition");
     }
 
@@ -60,7 +60,7 @@ public class MainMenu : MonoBehaviour
     {
         Audio.GetInstance().PlaySFX(Audio.SFX.Button);
         ZeroButtons();
-        GameObject.Find("htPlay").GetComponent<Image>().sprite = (Sprite)Resources.Load<Sprite>("howtoplay");
+        GameObject.Find("htPlay").GetComponent<Image>().sprite = Resources.Load<Sprite>("howtoplay");
         Application.LoadLevel("HowToPlay");
     }
 
@@ -80,8 +80,8 @@ public class MainMenu : MonoBehaviour
 
     private void ZeroButtons()
     {
-        GameObject.Find("Play").GetComponent<Image>().sprite = (Sprite)Resources.Load<Sprite>("play0");
-        GameObject.Find("Store").GetComponent<Image>().sprite = (Sprite)Resources.Load<Sprite>("store0");
-        GameObject.Find("Comp").GetComponent<Image>().sprite = (Sprite)Resources.Load<Sprite>("competition0");
+        GameObject.Find("Play").GetComponent<Image>().sprite = Resources.Load<Sprite>("play0");
+        GameObject.Find("Store").GetComponent<Image>().sprite = Resources.Load<Sprite>("store0");
+        GameObject.Find("Comp").GetComponent<Image>().sprite = Resources.Load<Sprite>("competition0");
     }
 }

@@ -62,8 +62,7 @@ public class PlayChallenge : PlayScene
                 case DrawObjects.YellowLine:
                 case DrawObjects.OrangeLine:
                 case DrawObjects.RedLine:
-                    DrawLineDir linedir = (DrawLineDir)du.drawlineDirect(target.startX, target.startY, target.endX, target.endY, Mat, physMat, target.IsBreakable, target.Health);
-                    lines.Add(linedir);
+                    lines.Add(du.drawlineDirect(target.startX, target.startY, target.endX, target.endY, Mat, physMat, target.IsBreakable, target.Health));
                     break;
             }
         }

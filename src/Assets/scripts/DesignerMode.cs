@@ -588,7 +588,7 @@ public class DesignerMode: PlayScene {
 		//add a trigger collider to the game object and set the size based on descr
 		go.AddComponent<BoxCollider2D>();
 		go.GetComponent<BoxCollider2D>().isTrigger = true;
-		go.GetComponent<BoxCollider2D>().size = new Vector2( (float)UnityEngine.Screen.width / (float)UnityEngine.Screen.height,1 );
+		go.GetComponent<BoxCollider2D>().size = new Vector2( (float)UnityEngine.Screen.width / UnityEngine.Screen.height,1 );
 		return go;
 	}
 

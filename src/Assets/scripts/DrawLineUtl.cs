@@ -41,8 +41,7 @@ public class DrawLineUtl
 
     public GameObject DrawCircle(float posx, float posy, float radius, float mass, Material mat)
     {
-        GameObject obj = DrawBall.DrawNewBall(posx, posy, radius, mass, mat);
-        return obj;
+        return DrawBall.DrawNewBall(posx, posy, radius, mass, mat);
     }
 
     public List<DrawLineBase> DrawReset(DrawDescr dd, Material mat)

@@ -345,7 +345,6 @@ public abstract class PlayScene: SceneIF{
 	{
 		if (ball != null)
 		{
-			object result;
 			Vector2 screenPos = Camera.main.WorldToScreenPoint(ball.transform.position);
 			if (ball.GetComponent<BallColl>().GetIsHit())
 			{
@@ -356,7 +355,7 @@ public abstract class PlayScene: SceneIF{
 			{
 				if(it.GetIsHit())
 				{
-					result = it.Effect();
+					it.Effect();
 					if (it is Bomb)//Sound for bomb
 					{
 						Audio.GetInstance().PlaySFX(Audio.SFX.Bomb);
