@@ -21,7 +21,7 @@ public class LoadPlayLevel : MonoBehaviour
     {
         int PlayLevel = int.Parse(GetComponent<Text>().text);
 
-        if ((int)SaveFile.GetInstance().SaveObj.Scores[PlayLevel - 1] != 0)
+        if (SaveFile.GetInstance().SaveObj.Scores[PlayLevel - 1] != LevelScore.locked)
         {
             PlayData.GetInstance().nextLevelType = PlayData.LevelType.Legacy;
             PlayData.GetInstance().nextLevelId = PlayLevel;
