@@ -279,9 +279,8 @@ public class DesignerMode: PlayScene {
 	}
 
 	protected override void ClearScene() {
-		for( int i = 0; i < SceneItems.Count; i-- ) {
-			DeleteItem( SceneItems[i] );
-			i++;
+		while( SceneItems.Count > 0 ) {
+			DeleteItem( SceneItems[0] );
 		}
 		CleanLines( lines );
 		lines.Clear();
