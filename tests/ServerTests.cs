@@ -80,6 +80,13 @@ public class ServerTests : HostTest, IDisposable
         MainMenuAfter(15);
         Assert.False(Shown("DailyBonusMsgBox"));
         Assert.Equal(350, SaveFile.GetInstance().SaveObj.LineStock);
+
+        SettingsFile.GetInstance().SetValue(SettingsFile.KEY_INFLines, false);
+        server.Dispose();
+        MainMenuAfter(3);
+        Assert.False(Shown("DailyBonusMsgBox"));
+        Assert.Equal(350, SaveFile.GetInstance().SaveObj.LineStock);
+        Assert.DoesNotContain("Exception", log.ToString());
     }
 
     [Fact]
@@ -117,5 +124,10 @@ public class ServerTests : HostTest, IDisposable
     {
         MainMenuAfter(0);
         Assert.Contains("Sample User\nLineMania\nLevel designer\n+1 555 0100\nsampleuser@services.example\n", log.ToString().Replace("\r", ""));
+
+        File.WriteAllText(Path.Combine(folder, "contacts.json"), "{}");
+        host.Start("MainMenu");
+        Do("wait 1000");
+        Assert.DoesNotContain("Exception", log.ToString());
     }
 }

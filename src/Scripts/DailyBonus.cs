@@ -30,7 +30,8 @@ public class DailyBonus : MonoBehaviour
         WWW www = new WWW(url);
         yield return www;
 
-        ProcessDate(www.text);
+        if (string.IsNullOrEmpty(www.error))
+            ProcessDate(www.text);
 
     }
 

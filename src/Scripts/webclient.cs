@@ -29,7 +29,8 @@ public class webclient : MonoBehaviour
 		WWW www = new WWW(url);
 		yield return www;
 		
-		Process(www.text);
+		if (string.IsNullOrEmpty(www.error))
+			Process(www.text);
 		
 	}
 
