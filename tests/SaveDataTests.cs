@@ -46,6 +46,9 @@ public class SaveDataTests : GameTest
 
         WriteForeign(DataFile("scores1.pen"));
         Assert.Throws<SerializationException>(() => SaveFile.GetInstance().CheckGameFile(60));
+        SaveFile.GetInstance().SaveGameFile();
+        SaveFile.GetInstance().CheckGameFile(60);
+        Assert.Equal(62, SaveFile.GetInstance().SaveObj.Scores.Count);
     }
 
     [Fact]
@@ -66,8 +69,15 @@ public class SaveDataTests : GameTest
         Assert.Equal(0.4f, read.DrawItemsList[0].dd.centx);
         Assert.Null(LevelFile.ReadLevelFile(DataFile("2.lvl")));
 
+        long length = new FileInfo(DataFile("1.lvl")).Length;
+        level.DrawItemsList.Clear();
+        LevelFile.SaveLevelFile(DataFile("1.lvl"), level);
+        Assert.True(new FileInfo(DataFile("1.lvl")).Length < length);
+
         WriteForeign(DataFile("3.lvl"));
         Assert.Throws<SerializationException>(() => LevelFile.ReadLevelFile(DataFile("3.lvl")));
+        LevelFile.SaveLevelFile(DataFile("3.lvl"), level);
+        Assert.Empty(LevelFile.ReadLevelFile(DataFile("3.lvl")).DrawItemsList);
     }
 
     [Fact]

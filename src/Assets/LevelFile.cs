@@ -18,9 +18,10 @@ public LevelFile()
         {
             BinaryFormatter bf = new BinaryFormatter();
             bf.Binder = new LevelBinder();
-            FileStream file = File.OpenRead(fileName);
-            level = (Level)bf.Deserialize(file);
-            file.Close();
+            using (FileStream file = File.OpenRead(fileName))
+            {
+                level = (Level)bf.Deserialize(file);
+            }
         }
         return level;
     }
@@ -31,15 +32,17 @@ public LevelFile()
         FileStream file;
         if (File.Exists(fileName))
         {
-            file = File.OpenWrite(fileName);
+            file = new FileStream(fileName, FileMode.Truncate);
         }
         else
         {
             file = File.Create(fileName);
         }
 
-        bf.Serialize(file, obj);
-        file.Close();
+        using (file)
+        {
+            bf.Serialize(file, obj);
+        }
     }
 
     // only lets level data types be created when reading a level file

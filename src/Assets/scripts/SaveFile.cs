@@ -78,8 +78,10 @@ public class SaveFile
 			fs = File.Create(fileName);
 		}
 		
-		bf.Serialize(fs, SaveObj);
-		fs.Close();
+		using (fs)
+		{
+			bf.Serialize(fs, SaveObj);
+		}
 	}
 	
 	public void DeleteFile()
@@ -94,10 +96,10 @@ public class SaveFile
 	{
 		BinaryFormatter bf = new BinaryFormatter();
 		bf.Binder = new SaveObjectBinder();
-		FileStream fs = File.OpenRead(fileName);
-		SaveObject data = (SaveObject)bf.Deserialize(fs);
-		fs.Close();
-		return data;
+		using (FileStream fs = File.OpenRead(fileName))
+		{
+			return (SaveObject)bf.Deserialize(fs);
+		}
 	}
 	
 	private bool IsFileExists()
